@@ -32,7 +32,7 @@ namespace FirewallRules
 
             try
             {
-                System.Type objecttype = Type.GetTypeFromProgID("HNetCfg.FwMgr");
+                System.Type objecttype = Type.GetType("HNetCfg.FwMgr") ?? Type.GetTypeFromProgID("HNetCfg.FwMgr");
                 iFirewall = (INetFwMgr)Activator.CreateInstance(objecttype);
             }
             catch (Exception)
@@ -44,7 +44,7 @@ namespace FirewallRules
             {
                 INetFwProfile objP;
                 INetFwOpenPort oport;
-                System.Type objecttypeP = Type.GetTypeFromProgID("HNetCfg.FWOpenPort");
+                System.Type objecttypeP = Type.GetType("HNetCfg.FWOpenPort") ?? Type.GetTypeFromProgID("HNetCfg.FWOpenPort");
                 oport = (INetFwOpenPort)Activator.CreateInstance(objecttypeP);
                 objP = iFirewall.LocalPolicy.CurrentProfile;
                 oport.Scope = NET_FW_SCOPE_.NET_FW_SCOPE_ALL;
